@@ -15,9 +15,6 @@ namespace MobileDataTransfer.Events
         /// </summary>
         public DateTime? DataEHoraInicio { get; set; }
         public DateTime? DataEHoraTermino { get; set; }
-        /// <summary>
-        /// An int here, while the log and the update event hold a decimal.
-        /// </summary>
-        public int? HorasTrabalhadas { get; set; }
+        public decimal? HorasTrabalhadas { get; set; }
     }
 }

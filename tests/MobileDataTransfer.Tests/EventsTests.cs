@@ -38,11 +38,11 @@ namespace MobileDataTransfer.Tests
             Assert.Contains("\"DataEHoraInicio\":\"2026-12-02T07:15:00Z\",\"DataEHoraTermino\":null", JsonConvert.SerializeObject(atualizado));
 
             var excluido = JsonConvert.DeserializeObject<ApontamentoDeOrdemDeServicoExcluido>(
-                "{\"IdApontamento\":12,\"DataEHoraInicio\":\"2026-12-02T07:15:00\",\"DataEHoraTermino\":\"2026-12-02T09:45:00Z\",\"HorasTrabalhadas\":2}");
+                "{\"IdApontamento\":12,\"DataEHoraInicio\":\"2026-12-02T07:15:00\",\"DataEHoraTermino\":\"2026-12-02T09:45:00Z\",\"HorasTrabalhadas\":2.5}");
             Assert.Equal(12, excluido.IdApontamento);
             Assert.Equal(DateTimeKind.Unspecified, excluido.DataEHoraInicio.Value.Kind);
             Assert.Equal(DateTimeKind.Utc, excluido.DataEHoraTermino.Value.Kind);
-            Assert.Equal(2, excluido.HorasTrabalhadas);
+            Assert.Equal(2.5m, excluido.HorasTrabalhadas);
         }
 
         [Fact]
