@@ -232,7 +232,7 @@ namespace MobileDataTransfer.DTO
             }
 
             /// <summary>
-            /// A free string; the shown code puts no restriction on the values Natureza may take.
+            /// A free string; nothing restricts the values Natureza may take.
             /// </summary>
             public string Natureza { get; set; }
             public int IdLocalDeArmazenagem { get; set; }
